@@ -1,6 +1,5 @@
 namespace ZaltaBex
 {
-    using System;
     using System.Data;
     using System.IO;
     using System.Windows.Forms;
