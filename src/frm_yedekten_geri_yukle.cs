@@ -31,8 +31,7 @@ namespace ZaltaBex
         private void button1_Click(object sender, EventArgs e)
         {
             this.openFileDialog1.Filter = "Access Dosyası (*.bvs)|*.bvs";
-            this.openFileDialog1.ShowDialog();
-            if (this.openFileDialog1.FileName == "")
+            if (this.openFileDialog1.ShowDialog() != DialogResult.OK || this.openFileDialog1.FileName == "")
             {
                 return;
             }
@@ -69,13 +68,16 @@ namespace ZaltaBex
                 text = (text + "\\DATA\\tasimacilik_yedek.bvs");
                 // The backup is copied under a temporary name in DATA, then the live file is
                 // deleted, then the copy is renamed. The delete has to come first because
-                // FileInfo.MoveTo throws if the target file exists.
+                // FileInfo.MoveTo throws if the target file exists. A copy left by an earlier run
+                // is overwritten; if the copy fails, the live file stays.
                 try
                 {
-                    File.Copy(this.kopyalanacak_yedek_dosya, text);
+                    File.Copy(this.kopyalanacak_yedek_dosya, text, true);
                 }
                 catch
                 {
+                    MessageBox.Show("Yedek dosyası okunamadı, geri yükleme yapılmadı.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
                 }
                 File.Delete(directoryName);
                 string text2 = Application.StartupPath + "\\DATA\\tasimacilik_yedek.bvs";

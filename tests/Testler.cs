@@ -205,14 +205,17 @@ namespace ZaltaBex
             string yedek = Directory.GetFiles(klasor).Single();
             Assert.Equal(File.ReadAllBytes(this.veritabani), File.ReadAllBytes(yedek));
             fonksiyonlar.sorgu("UPDATE firma SET antet_satir1 = @p0", "YENI");
+            // A temporary copy left by an earlier run, and a backup that can't be read.
+            File.WriteAllText(Path.Combine(Application.StartupPath, "DATA", "tasimacilik_yedek.bvs"), "eski");
             this.diyalog = f =>
             {
                 tikla(f, "button2");
+                tikla(f, "button2", "textBox1", yedek + ".yok");
                 tikla(f, "button2", "textBox1", yedek);
             };
             this.frm_anaekran1.MainMenuStrip.Items[1].PerformClick();
             Assert.Equal("ESKI", fonksiyonlar.sorgu("SELECT antet_satir1 FROM firma").Rows[0][0]);
-            Assert.Equal(new[] { "Bilgilendirme !", "Uyarı !", "Bilgilendirme !", "Hata", "Uyarı !" }, this.basliklar);
+            Assert.Equal(new[] { "Bilgilendirme !", "Uyarı !", "Bilgilendirme !", "Hata", "Hata", "Uyarı !" }, this.basliklar);
         }
     }
 }
