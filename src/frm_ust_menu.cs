@@ -3,8 +3,6 @@ namespace ZaltaBex
     using System;
     using System.ComponentModel;
     using System.Drawing;
-    using System.Management;
-    using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 
     /// <summary>

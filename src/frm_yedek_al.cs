@@ -5,7 +5,6 @@ namespace ZaltaBex
     using System.Drawing;
     using System.IO;
     using System.Diagnostics;
-    using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 
     /// <summary>

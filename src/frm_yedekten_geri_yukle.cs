@@ -4,7 +4,6 @@ namespace ZaltaBex
     using System.ComponentModel;
     using System.Drawing;
     using System.IO;
-    using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 
     /// <summary>
