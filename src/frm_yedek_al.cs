@@ -30,8 +30,7 @@ namespace ZaltaBex
 
         private void button1_Click(object sender, EventArgs e)
         {
-            string text = Application.StartupPath;
-            text = (text + "\\DATA\\tasimacilik.bvs");
+            string veritabani_dosyasi = Application.StartupPath + "\\DATA\\tasimacilik.bvs";
             string selectedPath = this.folderBrowserDialog1.SelectedPath;
             // SelectedPath stays empty until a folder is picked with the browse button.
             if (selectedPath == "")
@@ -42,24 +41,24 @@ namespace ZaltaBex
             {
                 // Format "u" gives "yyyy-MM-dd HH:mm:ssZ" from local time with no zone conversion.
                 // Stripping the separators leaves the 14-digit "yyyyMMddHHmmss".
-                string text3 = DateTime.Now.ToString("u");
-                text3 = text3.Replace(":", "");
-                text3 = text3.Replace("Z", "");
-                text3 = text3.Replace(" ", "");
-                text3 = text3.Replace("-", "");
-                selectedPath = (((selectedPath + "\\tasimacilik_yedek_") + text3) + ".bvs");
+                string zaman_damgasi = DateTime.Now.ToString("u");
+                zaman_damgasi = zaman_damgasi.Replace(":", "");
+                zaman_damgasi = zaman_damgasi.Replace("Z", "");
+                zaman_damgasi = zaman_damgasi.Replace(" ", "");
+                zaman_damgasi = zaman_damgasi.Replace("-", "");
+                selectedPath = selectedPath + "\\tasimacilik_yedek_" + zaman_damgasi + ".bvs";
                 this.textBox1.Text = selectedPath;
                 // File.Copy without overwrite throws if the target exists, for example when two
                 // backups go to the same folder within the same second.
-                File.Copy(text, selectedPath);
+                File.Copy(veritabani_dosyasi, selectedPath);
                 MessageBox.Show("Yedekleme işlemi başarıyla gerçekleştirilmiştir.", "Bilgilendirme !", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 // Starting a folder path goes through the shell, which opens the backup folder in
                 // Explorer.
-                var procces = new Process();
-                procces.StartInfo.FileName = folderBrowserDialog1.SelectedPath;
-                procces.StartInfo.CreateNoWindow = true;
-                procces.StartInfo.Arguments = "";
-                procces.Start();
+                var process = new Process();
+                process.StartInfo.FileName = folderBrowserDialog1.SelectedPath;
+                process.StartInfo.CreateNoWindow = true;
+                process.StartInfo.Arguments = "";
+                process.Start();
                 this.Close();
             }
         }

@@ -37,10 +37,8 @@ namespace ZaltaBex
             this.kopyalanacak_yedek_dosya = this.openFileDialog1.FileName;
             // The last three characters must be exactly "bvs", and the check is case-sensitive.
             // Example: "C:\yedek\a.bvs" has length 14, so Substring(11, 3) gives "bvs".
-            int num = this.kopyalanacak_yedek_dosya.Length;
-            num = (num - 3);
-            string text = this.kopyalanacak_yedek_dosya.Substring(num, 3);
-            if (text == "bvs")
+            string uzanti = this.kopyalanacak_yedek_dosya.Substring(this.kopyalanacak_yedek_dosya.Length - 3, 3);
+            if (uzanti == "bvs")
             {
                 this.textBox1.Text = this.openFileDialog1.FileName;
             }
@@ -52,8 +50,7 @@ namespace ZaltaBex
 
         private void button2_Click(object sender, EventArgs e)
         {
-            string directoryName = Application.StartupPath;
-            directoryName = (directoryName + "\\DATA\\tasimacilik.bvs");
+            string veritabani_dosyasi = Application.StartupPath + "\\DATA\\tasimacilik.bvs";
             // The text box is read-only, so only a path accepted by the browse step can reach this
             // point.
             this.kopyalanacak_yedek_dosya = this.textBox1.Text;
@@ -63,26 +60,23 @@ namespace ZaltaBex
             }
             else
             {
-                string text = Application.StartupPath;
-                text = (text + "\\DATA\\tasimacilik_yedek.bvs");
+                string gecici_dosya = Application.StartupPath + "\\DATA\\tasimacilik_yedek.bvs";
                 // The backup is copied under a temporary name in DATA, then the live file is
                 // deleted, then the copy is renamed. The delete has to come first because
                 // FileInfo.MoveTo throws if the target file exists. A copy left by an earlier run
                 // is overwritten; if the copy fails, the live file stays.
                 try
                 {
-                    File.Copy(this.kopyalanacak_yedek_dosya, text, true);
+                    File.Copy(this.kopyalanacak_yedek_dosya, gecici_dosya, true);
                 }
                 catch
                 {
                     MessageBox.Show("Yedek dosyası okunamadı, geri yükleme yapılmadı.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
-                File.Delete(directoryName);
-                string text2 = Application.StartupPath + "\\DATA\\tasimacilik_yedek.bvs";
-                FileInfo info = new FileInfo(text2);
-                text2 = Application.StartupPath + "\\DATA\\tasimacilik.bvs";
-                info.MoveTo(text2);
+                File.Delete(veritabani_dosyasi);
+                FileInfo info = new FileInfo(gecici_dosya);
+                info.MoveTo(veritabani_dosyasi);
                 MessageBox.Show("Geri yükleme işlemi başarı ile gerçekleşti.", "Uyarı !", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.Close();
             }
