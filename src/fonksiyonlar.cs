@@ -19,8 +19,8 @@ namespace ZaltaBex
         /// </summary>
         public static SqliteConnection baglanti()
         {
-            string text = Path.Combine(Application.StartupPath, "DATA", "tasimacilik.bvs");
-            SqliteConnection sqliteConnection = new SqliteConnection("Data Source=" + text + ";Pooling=False");
+            string veritabani_dosyasi = Path.Combine(Application.StartupPath, "DATA", "tasimacilik.bvs");
+            SqliteConnection sqliteConnection = new SqliteConnection("Data Source=" + veritabani_dosyasi + ";Pooling=False");
             sqliteConnection.Open();
             return sqliteConnection;
         }

@@ -35,7 +35,7 @@ namespace ZaltaBex
                 frm_ust_menu frm_ust_menu1 = Application.OpenForms["frm_ust_menu"] as frm_ust_menu;
                 if (frm_ust_menu1 != null)
                 {
-                    frm_ust_menu1.label2.Text = ("  " + fonksiyonlar.antet_satir1);
+                    frm_ust_menu1.label2.Text = "  " + fonksiyonlar.antet_satir1;
                 }
                 MessageBox.Show("Firma bilgileri kaydedildi.", "Bilgilendirme !", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.Close();

@@ -31,15 +31,15 @@ namespace ZaltaBex
 
         private void button1_Click(object sender, EventArgs e)
         {
-            string text = this.dateTimePicker1.Value.ToString("yyyy-MM-dd");
-            string text2 = this.dateTimePicker2.Value.ToString("yyyy-MM-dd");
-            this.dataGridView1.DataSource = fonksiyonlar.sorgu("SELECT tarih AS Tarih, aciklama AS Açıklama, gelir AS Gelir, gider AS Gider FROM kasa WHERE tarih BETWEEN @p0 AND @p1 ORDER BY tarih", text, text2);
-            DataTable dataTable = fonksiyonlar.sorgu("SELECT TOTAL(gelir), TOTAL(gider) FROM kasa WHERE tarih BETWEEN @p0 AND @p1", text, text2);
+            string baslangic_tarihi = this.dateTimePicker1.Value.ToString("yyyy-MM-dd");
+            string bitis_tarihi = this.dateTimePicker2.Value.ToString("yyyy-MM-dd");
+            this.dataGridView1.DataSource = fonksiyonlar.sorgu("SELECT tarih AS Tarih, aciklama AS Açıklama, gelir AS Gelir, gider AS Gider FROM kasa WHERE tarih BETWEEN @p0 AND @p1 ORDER BY tarih", baslangic_tarihi, bitis_tarihi);
+            DataTable dataTable = fonksiyonlar.sorgu("SELECT TOTAL(gelir), TOTAL(gider) FROM kasa WHERE tarih BETWEEN @p0 AND @p1", baslangic_tarihi, bitis_tarihi);
             double gelir = Convert.ToDouble(dataTable.Rows[0][0]);
             double gider = Convert.ToDouble(dataTable.Rows[0][1]);
-            this.label3.Text = ("Toplam Gelir : " + gelir.ToString("N2"));
-            this.label4.Text = ("Toplam Gider : " + gider.ToString("N2"));
-            this.label5.Text = ("Bakiye : " + (gelir - gider).ToString("N2"));
+            this.label3.Text = "Toplam Gelir : " + gelir.ToString("N2");
+            this.label4.Text = "Toplam Gider : " + gider.ToString("N2");
+            this.label5.Text = "Bakiye : " + (gelir - gider).ToString("N2");
         }
 
         protected override void Dispose(bool disposing)

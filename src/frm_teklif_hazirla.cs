@@ -31,7 +31,7 @@ namespace ZaltaBex
 
         private void button1_Click(object sender, EventArgs e)
         {
-            if ((this.textBox3.Text == "") || (this.textBox2.Text == ""))
+            if (this.textBox3.Text == "" || this.textBox2.Text == "")
             {
                 MessageBox.Show("Lütfen müşteri ve fiyat bilgisini giriniz.", "Uyarı !", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
@@ -45,10 +45,10 @@ namespace ZaltaBex
         {
             Font font = new Font("Verdana", 14f);
             e.Graphics.DrawString(fonksiyonlar.antet_satir1, new Font("Verdana", 18f, FontStyle.Bold), Brushes.Black, 80f, 80f);
-            e.Graphics.DrawString(("Tarih : " + DateTime.Today.ToShortDateString()), font, Brushes.Black, 80f, 160f);
-            e.Graphics.DrawString(("Sayın : " + this.textBox3.Text), font, Brushes.Black, 80f, 200f);
-            e.Graphics.DrawString(("Teklif : " + this.textBox1.Text), font, Brushes.Black, 80f, 240f);
-            e.Graphics.DrawString(("Fiyat : " + this.textBox2.Text), font, Brushes.Black, 80f, 280f);
+            e.Graphics.DrawString("Tarih : " + DateTime.Today.ToShortDateString(), font, Brushes.Black, 80f, 160f);
+            e.Graphics.DrawString("Sayın : " + this.textBox3.Text, font, Brushes.Black, 80f, 200f);
+            e.Graphics.DrawString("Teklif : " + this.textBox1.Text, font, Brushes.Black, 80f, 240f);
+            e.Graphics.DrawString("Fiyat : " + this.textBox2.Text, font, Brushes.Black, 80f, 280f);
             e.HasMorePages = false;
         }
 

@@ -130,7 +130,7 @@ namespace ZaltaBex
             this.label2.Width = Application.OpenForms["frm_anaekran"].Width + 50;
             // An empty first header line means no company details are set. The details screen
             // opens alongside the menu and does not block the rest of Load.
-            if (fonksiyonlar.antet_satir1.ToString() == "")
+            if (fonksiyonlar.antet_satir1 == "")
             {
                 frm_firma_bilgileri frm_firma_bilgileri1 = new frm_firma_bilgileri();
                 frm_anaekran frm_anaekran1 = Application.OpenForms["frm_anaekran"] as frm_anaekran;
@@ -138,13 +138,13 @@ namespace ZaltaBex
                 frm_firma_bilgileri1.Show();
                 frm_firma_bilgileri1.textBox1.Focus();
             }
-            this.label2.Text = ("  " + fonksiyonlar.antet_satir1.ToString());
+            this.label2.Text = "  " + fonksiyonlar.antet_satir1;
             try
             {
                 // The strip is kept 13 pixels narrower than the main window. If this sizing
                 // throws, the catch ends Load quietly.
-                this.Width = (Application.OpenForms["frm_anaekran"].Width - 13);
-                this.label1.Width = (Application.OpenForms["frm_anaekran"].Width + 50);
+                this.Width = Application.OpenForms["frm_anaekran"].Width - 13;
+                this.label1.Width = Application.OpenForms["frm_anaekran"].Width + 50;
             }
             catch
             {
